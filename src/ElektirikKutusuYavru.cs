@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Secondary switch box, counted apart from the main ones: each box is switched once, and Isik comes on
+/// when the count of switched boxes reaches GerekliSalterSayisi.
+/// </summary>
+public class ElektirikKutusuYavru : MonoBehaviour {
+
+	public static int SalterSayisi;
+	public int GerekliSalterSayisi;
+	public GameObject Isik;
+
+	void Start () {
+		SalterSayisi = 0;
+	}
+
+	public static void SalterSayisiniArttir()
+	{
+		SalterSayisi++;
+	}
+
+	public void IsigiAc()
+	{
+		Destroy(GetComponent<Collider>());
+		if(SalterSayisi >= GerekliSalterSayisi)
+			Isik.SetActive(true);
+	}
+}
