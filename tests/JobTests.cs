@@ -425,6 +425,14 @@ public class JobTests
 		return struggle;
 	}
 
+	static void HeavenLoadsBetween(float before, float after)
+	{
+		Run(before);
+		Assert.Equal("", Application.loadedLevelName);
+		Run(after - before);
+		Assert.Equal("11-CennetTasviri", Application.loadedLevelName);
+	}
+
 	[Fact]
 	public void J9_TenTapsAfterTheFirstSecondWinThenHeavenLoads()
 	{
@@ -439,10 +447,7 @@ public class JobTests
 		Taps(1);
 		Engine.Step(0.25f);
 		Assert.True(struggle.KurtulmaItem.activeSelf && struggle.KurtulmaAnim.enabled);
-		Run(9);
-		Assert.Equal("", Application.loadedLevelName);
-		Run(0.5f);
-		Assert.Equal("11-CennetTasviri", Application.loadedLevelName);
+		HeavenLoadsBetween(9, 9.5f);
 	}
 
 	[Fact]
@@ -453,10 +458,7 @@ public class JobTests
 		Taps(9);
 		Run(3);
 		Assert.True(struggle.OlmeItem.activeSelf && struggle.OlmeAnim.enabled);
-		Run(13.75f);
-		Assert.Equal("", Application.loadedLevelName);
-		Run(0.25f);
-		Assert.Equal("11-CennetTasviri", Application.loadedLevelName);
+		HeavenLoadsBetween(13.75f, 14);
 	}
 
 	[Fact]
