@@ -97,7 +97,7 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) {
 			hit = default;
 			float nearest = maxDistance;
-			foreach (BoxCollider box in Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).ToArray()) {
+			foreach (BoxCollider box in Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>())) {
 				float enter = 0, exit = nearest;
 				for (int i = 0; i < 3; i++) {
 					float d = ray.direction[i], low = box.transform.position[i] - box.size[i] / 2 - ray.origin[i], high = low + box.size[i];
@@ -214,7 +214,7 @@ namespace UnityEngine
 		}
 
 		public static void Reset() {
-			foreach (GameObject o in objects.ToArray()) Object.Destroy(o);
+			Application.LoadLevel("");
 			started.Clear();
 			routines.Clear();
 			Labels.Clear();
@@ -223,7 +223,6 @@ namespace UnityEngine
 			Time.time = 0;
 			AudioListener.volume = 1;
 			Application.loadedLevel = 0;
-			Application.loadedLevelName = "";
 		}
 
 		static IEnumerable<MonoBehaviour> Live() => objects.ToArray().SelectMany(o => o.components.ToArray()).OfType<MonoBehaviour>()
