@@ -110,9 +110,8 @@ public class KarimizAnimBicaklanmQuick : MonoBehaviour {
 		{
 			timeLeft -= Time.deltaTime;
 			
-			// Exact equality: if two taps land in one frame past 17, the count skips 18 and
-			// success never fires.
-			if(Counter == 18 && timeLeft>0)
+			// At least 18: two taps in one frame past 17 skip 18 and still win.
+			if(Counter >= 18 && timeLeft>0)
 			{
 				BogusmaItem.SetActive(false);
 				BogusmaAnim.enabled=false;

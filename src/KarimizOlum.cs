@@ -74,8 +74,8 @@ public class KarimizOlum : MonoBehaviour {
 		{
 			timeLeft -= Time.deltaTime;
 			
-			// Exact equality, as in the 18-tap version; a skipped 10 means no success.
-			if(Counter == 10 && timeLeft>0)
+			// At least 10, as in the 18-tap version, so a skipped 10 still wins.
+			if(Counter >= 10 && timeLeft>0)
 			{
 				BogusmaItem.SetActive(false);
 				BogusmaAnim.enabled=false;

@@ -189,19 +189,20 @@ namespace UnityEngine
 	public static class Engine {
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static bool tapped;
-		static bool tapNext;
+		static int tapsNext;
 		static readonly HashSet<Component> started = new HashSet<Component>();
 		static readonly List<(MonoBehaviour owner, IEnumerator body, float resumeAt)> routines = new List<(MonoBehaviour, IEnumerator, float)>();
 		/// <summary>What GUI.Label drew in the last frame.</summary>
 		public static readonly List<string> Labels = new List<string>();
 
-		/// <summary>The next frame sees one tap.</summary>
-		public static void Tap() => tapNext = true;
+		/// <summary>The next frame sees one more tap.</summary>
+		public static void Tap() => tapsNext++;
 
-		/// <summary>Runs one frame: Start where due, Update, coroutines whose wait is over, then OnGUI.</summary>
+		/// <summary>Runs one frame: Start where due, Update, coroutines whose wait is over, then OnGUI once per tap (at least once).</summary>
 		public static void Step(float seconds) {
-			tapped = tapNext;
-			tapNext = false;
+			int taps = tapsNext;
+			tapsNext = 0;
+			tapped = taps > 0;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach (MonoBehaviour b in Live()) if (started.Add(b)) Send(b, "Start");
@@ -209,7 +210,10 @@ namespace UnityEngine
 			foreach (var routine in routines.ToArray())
 				if (Time.time >= routine.resumeAt) { routines.Remove(routine); Run(routine.owner, routine.body); }
 			Labels.Clear();
-			foreach (MonoBehaviour b in Live()) Send(b, "OnGUI");
+			do {
+				tapped = taps-- > 0;
+				foreach (MonoBehaviour b in Live()) Send(b, "OnGUI");
+			} while (taps > 0);
 			tapped = false;
 		}
 
@@ -218,7 +222,7 @@ namespace UnityEngine
 			started.Clear();
 			routines.Clear();
 			Labels.Clear();
-			tapNext = false;
+			tapsNext = 0;
 			Time.timeScale = 1;
 			Time.time = 0;
 			AudioListener.volume = 1;

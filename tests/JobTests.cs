@@ -402,6 +402,17 @@ public class JobTests
 	}
 
 	[Fact]
+	public void J8_TwoTapsInOneFramePastSeventeenStillWin()
+	{
+		KarimizAnimBicaklanmQuick struggle = Struggle();
+		Taps(17);
+		Engine.Tap();
+		Taps(1);
+		Engine.Step(0.25f);
+		Assert.True(struggle.KurtulmaItem.activeSelf && struggle.KurtulmaAnim.enabled);
+	}
+
+	[Fact]
 	public void J8_TooFewTapsEndInDeathAndTheDeadPanel()
 	{
 		KarimizAnimBicaklanmQuick struggle = Struggle();
@@ -444,6 +455,19 @@ public class JobTests
 		Taps(9);
 		Engine.Step(0.25f);
 		Assert.False(struggle.KurtulmaItem.activeSelf);
+		Taps(1);
+		Engine.Step(0.25f);
+		Assert.True(struggle.KurtulmaItem.activeSelf && struggle.KurtulmaAnim.enabled);
+		HeavenLoadsBetween(9, 9.5f);
+	}
+
+	[Fact]
+	public void J9_TwoTapsInOneFramePastNineStillWin()
+	{
+		KarimizOlum struggle = AutomaticStruggle();
+		Run(1.25f);
+		Taps(9);
+		Engine.Tap();
 		Taps(1);
 		Engine.Step(0.25f);
 		Assert.True(struggle.KurtulmaItem.activeSelf && struggle.KurtulmaAnim.enabled);
