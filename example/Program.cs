@@ -1,4 +1,4 @@
-// The start: does the engine's part for one small level built from the game's own classes (a player facing
+// The example: does the engine's part for one small level built from the game's own classes (a player facing
 // two items, and the level's finish), taps, and prints what the player would see.
 using System;
 using UnityEngine;

@@ -8,12 +8,12 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job (shared/DESIGN.md, J1-J11), then the rules the jobs rest on; each builds the objects a
+/// One test for each thing the scripts do, then the rules those rest on; each builds the objects a
 /// level would hold and runs frames on the engine stand-in.
 /// </summary>
-public class JobTests
+public class GameTests
 {
-	public JobTests()
+	public GameTests()
 	{
 		Engine.Reset();
 		PlayerPrefs.DeleteAll();
@@ -91,7 +91,7 @@ public class JobTests
 	static GameObject Item(string name) => new GameObject(name) { tag = "ToplanabilenNesne" };
 
 	[Fact]
-	public void J1_PauseFreezesAndMutesAndResumeRestoresTheValuesSavedAtPause()
+	public void PauseFreezesAndMutesAndResumeRestoresTheValuesSavedAtPause()
 	{
 		Time.timeScale = 0.3f;
 		InGameMenu menu = Make("Menu").AddComponent<InGameMenu>();
@@ -109,7 +109,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J2_LightsComeOnFourToSixSecondsAfterTheSwitch()
+	public void LightsComeOnFourToSixSecondsAfterTheSwitch()
 	{
 		GameObject trigger = Make("Trigger");
 		AudioSource audio = trigger.AddComponent<AudioSource>();
@@ -127,7 +127,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J3_TapOnAnItemCountsItAndRemovesItsParent()
+	public void TapOnAnItemCountsItAndRemovesItsParent()
 	{
 		new GameObject("Finish").AddComponent<KacisBolumleriItemGecme>().HataMesajiString = "";
 		GameObject item = Make("Item");
@@ -141,7 +141,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J3_EachTipIndexAndTheFactoryKeyReachTheirOwnPickup()
+	public void EachTipIndexAndTheFactoryKeyReachTheirOwnPickup()
 	{
 		new GameObject("Finish").AddComponent<KacisBolumleriItemGecme>().HataMesajiString = "";
 		Item("Loose").AddComponent<ToplanabilenNesnelerBabasız>();
@@ -182,7 +182,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J3_TapsBeyondReachOffTagOrOutOfTipRangeDoNothing()
+	public void TapsBeyondReachOffTagOrOutOfTipRangeDoNothing()
 	{
 		new GameObject("Finish").AddComponent<KacisBolumleriItemGecme>().HataMesajiString = "";
 		Item("Far").AddComponent<ToplanabilenNesnelerBabasız>();
@@ -199,7 +199,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J3_TheSwitchLightWaitsForTheNeededSwitches()
+	public void TheSwitchLightWaitsForTheNeededSwitches()
 	{
 		GameObject light = Make("Light", null, false);
 		ElektirikKutulariAna first = Item("Box1").AddComponent<ElektirikKutulariAna>();
@@ -215,7 +215,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J4_FinishShowsTheMissingMessageUntilEnoughItemsThenSavesProgress()
+	public void FinishShowsTheMissingMessageUntilEnoughItemsThenSavesProgress()
 	{
 		var (counter, panel) = FinishScene();
 		KacisBolumleriItemGecme finish = Make("Finish").AddComponent<KacisBolumleriItemGecme>();
@@ -247,7 +247,7 @@ public class JobTests
 	[InlineData(12, "CurrentLevel")]
 	[InlineData(13, "KabusCurrentLevel")]
 	[InlineData(23, "KacisCurrentLevel")]
-	public void J4_J5_EachLevelRangeSavesItsOwnKeyAndReplayNeverLowersIt(int level, string key)
+	public void EachLevelRangeSavesItsOwnKeyAndReplayNeverLowersIt(int level, string key)
 	{
 		Application.loadedLevel = level;
 		foreach (int index in new[] { 4, 3 })
@@ -274,7 +274,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J5_ExitDoorStaysLockedWithTooFewKeysThenFinishesTheLevel()
+	public void ExitDoorStaysLockedWithTooFewKeysThenFinishesTheLevel()
 	{
 		var (counter, panel) = FinishScene();
 		GameObject doorObject = Make("Door");
@@ -304,7 +304,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J6_TriggerOpensTheDoorWhichSwingsToItsOpenAngle()
+	public void TriggerOpensTheDoorWhichSwingsToItsOpenAngle()
 	{
 		GameObject door = Make("Door");
 		AudioSource audio = door.AddComponent<AudioSource>();
@@ -324,7 +324,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J7_RescueCutsceneRunsItsStepsAndEndsInTheEndMenu()
+	public void RescueCutsceneRunsItsStepsAndEndsInTheEndMenu()
 	{
 		ETCJoystick joystick = Controls();
 		KarımızKurtarmaAnimControl cutscene = Make("Cutscene").AddComponent<KarımızKurtarmaAnimControl>();
@@ -389,7 +389,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J8_EighteenTapsInFiveSecondsWinTheStruggle()
+	public void EighteenTapsInFiveSecondsWinTheStruggle()
 	{
 		KarimizAnimBicaklanmQuick struggle = Struggle();
 		Assert.True(struggle.audio.enabled);
@@ -402,7 +402,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J8_TwoTapsInOneFramePastSeventeenStillWin()
+	public void TwoTapsInOneFramePastSeventeenStillWin()
 	{
 		KarimizAnimBicaklanmQuick struggle = Struggle();
 		Taps(17);
@@ -413,7 +413,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J8_TooFewTapsEndInDeathAndTheDeadPanel()
+	public void TooFewTapsEndInDeathAndTheDeadPanel()
 	{
 		KarimizAnimBicaklanmQuick struggle = Struggle();
 		Taps(17);
@@ -445,7 +445,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J9_TenTapsAfterTheFirstSecondWinThenHeavenLoads()
+	public void TenTapsAfterTheFirstSecondWinThenHeavenLoads()
 	{
 		KarimizOlum struggle = AutomaticStruggle();
 		Taps(1);
@@ -462,7 +462,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J9_TwoTapsInOneFramePastNineStillWin()
+	public void TwoTapsInOneFramePastNineStillWin()
 	{
 		KarimizOlum struggle = AutomaticStruggle();
 		Run(1.25f);
@@ -475,7 +475,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J9_TooFewTapsEndInDeathThenHeavenLoadsAfterFourteenSeconds()
+	public void TooFewTapsEndInDeathThenHeavenLoadsAfterFourteenSeconds()
 	{
 		KarimizOlum struggle = AutomaticStruggle();
 		Run(1.25f);
@@ -486,7 +486,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J10_TakenKeyIsSavedShowsTheNoteAndStaysGoneOnReload()
+	public void TakenKeyIsSavedShowsTheNoteAndStaysGoneOnReload()
 	{
 		Make("Player").AddComponent<AnahtarAlmakGui>();
 		KeyScript key = Make("Key").AddComponent<KeyScript>();
@@ -509,7 +509,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J11_LockedDoorPlaysItsSound()
+	public void LockedDoorPlaysItsSound()
 	{
 		GameObject door = Make("Door");
 		AudioSource audio = door.AddComponent<AudioSource>();
