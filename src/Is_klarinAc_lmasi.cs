@@ -11,8 +11,7 @@ public class IsıklarinAcılmasi : MonoBehaviour {
 
 	public void IsıklariAc()
 	{
-		AudioSource audio = GetComponent<AudioSource>();
-		audio.Play();
+		GetComponent<AudioSource>().Play();
 		// The collider is removed before the guard, so the trigger cannot fire again even though
 		// Bikez also guards.
 		Destroy(GetComponent<BoxCollider>());

@@ -15,8 +15,7 @@ public class KilitliKapıSesi : MonoBehaviour {
 	
 	public void ChangeDoorState()
 	{
-		AudioSource audio = GetComponent<AudioSource>();
-		audio.Play();
+		GetComponent<AudioSource>().Play();
 	}
 
 
